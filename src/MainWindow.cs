@@ -7,6 +7,21 @@ namespace HordeMailMigrator
 {
 	public partial class MainWindow : Form
 	{
+		public MainWindow()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Runs StripHtml on the body in the text box and shows the result there.
+		/// </summary>
+		private void btnStripHtml_Click(object sender, EventArgs e)
+		{
+			string strBody = txtBody.Text;
+			StripHtml(ref strBody);
+			txtBody.Text = strBody;
+		}
+
 		/// <summary>
 		/// Rewrites the body in place through a sequence of fixed-fragment replacements. Because
 		/// the parameter is passed by ref and reassigned after every step, the caller sees each
