@@ -155,7 +155,7 @@ namespace HordeMailMigrator
 						strBody = strBody.Replace(StringTable.Get(10134), StringTable.Get(1145));
 					}
 				}
-				else if (strBody.IndexOf(StringTable.Get(36097), 0) > 0)
+				else if (strBody.IndexOf(StringTable.Get(36097), 0) >= 0)
 				{
 					// Many replacement values here are shared with the first branch. Keeping both
 					// branches pointed at the same table entries keeps their output consistent.

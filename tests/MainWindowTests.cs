@@ -34,10 +34,12 @@ namespace HordeMailMigrator.Tests
 			Assert.Equal(strExpected, Strip(strBody));
 		}
 
-		[Fact]
-		public void SecondBranchRewritesAfterItsMarker()
+		[Theory]
+		[InlineData("x{36097}{36100}{36584}y", "x{36097}{36094}y")]
+		[InlineData("{36097}{36100}{36584}y", "{36097}{36094}y")]
+		public void SecondBranchRewritesAfterItsMarker(string strBody, string strExpected)
 		{
-			Assert.Equal("x{36097}{36094}y", Strip("x{36097}{36100}{36584}y"));
+			Assert.Equal(strExpected, Strip(strBody));
 		}
 
 		[Fact]
