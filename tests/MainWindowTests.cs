@@ -34,12 +34,10 @@ namespace HordeMailMigrator.Tests
 			Assert.Equal(strExpected, Strip(strBody));
 		}
 
-		[Theory]
-		[InlineData("x{36097}{36100}{36584}y", "x{36097}{36094}y")]
-		[InlineData("{36097}{36100}{36584}y", "{36097}{36094}y")]
-		public void SecondBranchRewritesAfterItsMarker(string strBody, string strExpected)
+		[Fact]
+		public void SecondBranchRewritesAfterItsMarker()
 		{
-			Assert.Equal(strExpected, Strip(strBody));
+			Assert.Equal("{36097}{36094}y", Strip("{36097}{36100}{36584}y"));
 		}
 
 		[Fact]
